@@ -111,7 +111,7 @@ namespace GeneXus.Programs {
             bool enabled = ( StringUtil.StrCmp(name, edtContatosCod_Internalname) != 0 ) || ( edtContatosCod_Enabled == 1 );
             html.Append( "<p><label for=\"" + name + "\">" + Encode( FormFields[i, 1]) + "</label> <input type=\"text\" id=\"" + name + "\" name=\"" + name + "\" value=\"" + Encode( FieldText( FormFields[i, 0], false)) + "\"" + ( enabled ? "" : " disabled" ) + "></p>\n" );
          }
-         html.Append( "<p><label for=\"CONTATOSENDCOMPLETO\">Endereço completo</label> <textarea id=\"CONTATOSENDCOMPLETO\" readonly>" + Encode( A65ContatosEndCompleto) + "</textarea></p>\n" );
+         html.Append( "<p><label for=\"CONTATOSENDCOMPLETO\">Endereço completo</label> <textarea id=\"CONTATOSENDCOMPLETO\" rows=\"3\" cols=\"40\" readonly>" + Encode( A65ContatosEndCompleto) + "</textarea></p>\n" );
          html.Append( "<p><label for=\"CONTATOSDISTANCIAN\">Distância (m)</label> <input type=\"text\" id=\"CONTATOSDISTANCIAN\" value=\"" + StringUtil.LTrimStr( (decimal)(A85ContatosDistanciaN), 8, 1) + "\" readonly></p>\n" );
          html.Append( "<p id=\"CONTATOSDISTANCIAM\">" + Encode( A84ContatosDistanciaM) + "</p>\n<p>" );
          html.Append( Button( bttBtntrn_enter_Internalname, "ENTER", "Confirmar", bttBtntrn_enter_Enabled == 1) + Button( "BTNTRN_CANCEL", "CANCEL", "Cancelar", true) + Button( bttBtntrn_delete_Internalname, "DELETE", "Excluir", bttBtntrn_delete_Enabled == 1) );
