@@ -24,7 +24,7 @@ until pg_isready -q -h 127.0.0.1; do sleep 1; done
 
 # Stop a running copy before its database is dropped.
 pkill -f "fastcgi-mono-server4.*socket=tcp:127.0.0.1:$FCGI_PORT" || true
-[ -f "$run/nginx.pid" ] && nginx -p "$run" -c "$run/nginx.conf" -s stop 2>/dev/null || true
+pkill -f "master process nginx -p .*/\.run -c" || true
 
 su postgres -c "psql -q -v ON_ERROR_STOP=1" <<'SQL'
 DROP DATABASE IF EXISTS contatos WITH (FORCE);
