@@ -2,6 +2,7 @@
 // and the request's one database transaction (PostgreSQL through Npgsql, connection "Default" of
 // web.config). A small working replacement written from the page's calls.
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Web;
 using System.Web.SessionState;
@@ -13,7 +14,7 @@ namespace GeneXus.Application
 {
    public class GxContext
    {
-      static readonly System.Collections.Generic.Dictionary<string, string> messages = new System.Collections.Generic.Dictionary<string, string>
+      static readonly Dictionary<string, string> messages = new Dictionary<string, string>
       {
          ["GXM_getbeforeupd"] = "A chave foi alterada: busque o registro antes de alterá-lo.",
          ["GXM_getbeforedlt"] = "A chave foi alterada: busque o registro antes de excluí-lo.",
