@@ -17,9 +17,9 @@ namespace GeneXus.Programs
 			// Gx_BScreen 0 marks a plain load, so standaloneModal may fill defaults;
 			// CheckExtendedTable055 sets it to 1 to block those defaults on validation.
 			Gx_BScreen = 0;
-			AssignAttri("", false, "Gx_BScreen", StringUtil.Str( (decimal)(Gx_BScreen), 1, 0));
+			AssignAttri("", false, "Gx_BScreen", StringUtil.Str( Gx_BScreen, 1, 0));
 			bttBtntrn_delete_Enabled = 0;
-			AssignProp("", false, bttBtntrn_delete_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtntrn_delete_Enabled), 5, 0), true);
+			AssignProp("", false, bttBtntrn_delete_Internalname, "Enabled", StringUtil.LTrimStr( bttBtntrn_delete_Enabled, 5, 0), true);
 			// A non-empty AV7ContatosCod means the form was opened for one given record, so its
 			// code is copied into the key and the key field is locked.
 			if ( ! ( String.IsNullOrEmpty(StringUtil.RTrim( AV7ContatosCod)) ) )
@@ -30,17 +30,17 @@ namespace GeneXus.Programs
 			if ( ! ( String.IsNullOrEmpty(StringUtil.RTrim( AV7ContatosCod)) ) )
 			{
 				edtContatosCod_Enabled = 0;
-				AssignProp("", false, edtContatosCod_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtContatosCod_Enabled), 5, 0), true);
+				AssignProp("", false, edtContatosCod_Internalname, "Enabled", StringUtil.LTrimStr( edtContatosCod_Enabled, 5, 0), true);
 			}
 			else
 			{
 				edtContatosCod_Enabled = 1;
-				AssignProp("", false, edtContatosCod_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtContatosCod_Enabled), 5, 0), true);
+				AssignProp("", false, edtContatosCod_Internalname, "Enabled", StringUtil.LTrimStr( edtContatosCod_Enabled, 5, 0), true);
 			}
 			if ( ! ( String.IsNullOrEmpty(StringUtil.RTrim( AV7ContatosCod)) ) )
 			{
 				edtContatosCod_Enabled = 0;
-				AssignProp("", false, edtContatosCod_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtContatosCod_Enabled), 5, 0), true);
+				AssignProp("", false, edtContatosCod_Internalname, "Enabled", StringUtil.LTrimStr( edtContatosCod_Enabled, 5, 0), true);
 			}
 		}
 
@@ -49,12 +49,12 @@ namespace GeneXus.Programs
 			if ( StringUtil.StrCmp(Gx_mode, "DSP") == 0 )
 			{
 				bttBtntrn_enter_Enabled = 0;
-				AssignProp("", false, bttBtntrn_enter_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtntrn_enter_Enabled), 5, 0), true);
+				AssignProp("", false, bttBtntrn_enter_Internalname, "Enabled", StringUtil.LTrimStr( bttBtntrn_enter_Enabled, 5, 0), true);
 			}
 			else
 			{
 				bttBtntrn_enter_Enabled = 1;
-				AssignProp("", false, bttBtntrn_enter_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtntrn_enter_Enabled), 5, 0), true);
+				AssignProp("", false, bttBtntrn_enter_Internalname, "Enabled", StringUtil.LTrimStr( bttBtntrn_enter_Enabled, 5, 0), true);
 			}
 			// The update timestamp is set to now only on insert, only when still unset, and only
 			// on a plain load, so a value already given is kept.
@@ -171,7 +171,7 @@ namespace GeneXus.Programs
 		{
 			nIsDirty_5 = 0;
 			Gx_BScreen = 1;
-			AssignAttri("", false, "Gx_BScreen", StringUtil.Str( (decimal)(Gx_BScreen), 1, 0));
+			AssignAttri("", false, "Gx_BScreen", StringUtil.Str( Gx_BScreen, 1, 0));
 			// Runs with Gx_BScreen already 1, so the insert-only defaults for the update date and
 			// program name are not applied again here.
 			standaloneModal( ) ;

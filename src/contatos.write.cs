@@ -507,7 +507,7 @@ namespace GeneXus.Programs {
          if ( AnyError != 0 )
          {
             context.wjLoc = "";
-            context.nUserReturn = (short)(0);
+            context.nUserReturn = 0;
          }
       }
 
