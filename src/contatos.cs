@@ -1,6 +1,7 @@
 using GeneXus.Application;
 using GeneXus.Cache;
 using GeneXus.Data;
+using GeneXus.Data.NTier;
 using GeneXus.Http;
 using GeneXus.Procedure;
 using GeneXus.Utils;
@@ -76,7 +77,7 @@ namespace GeneXus.Programs
 			pr_default.execute(2, new Object[] {A4ContatosCod});
 			// Status 101 means the cursor found no row; the fields are then left as they were and
 			// RcdFound5 is not changed.
-			if ( (pr_default.getStatus(2) != 101) )
+			if ( (pr_default.getStatus(2) != DataStoreProvider.NotFound) )
 			{
 				RcdFound5 = 1;
 				A63ContatosLoja = T00054_A63ContatosLoja[0];
@@ -221,7 +222,7 @@ namespace GeneXus.Programs
 		{
 			/* Using cursor T00055 */
 			pr_default.execute(3, new Object[] {A4ContatosCod});
-			if ( (pr_default.getStatus(3) != 101) )
+			if ( (pr_default.getStatus(3) != DataStoreProvider.NotFound) )
 			{
 				RcdFound5 = 1;
 			}
@@ -238,7 +239,7 @@ namespace GeneXus.Programs
 			pr_default.execute(1, new Object[] {A4ContatosCod});
 			// On a hit the key is copied into Z4ContatosCod, which later tells btn_enter and
 			// btn_delete whether the user changed the key after fetching.
-			if ( (pr_default.getStatus(1) != 101) )
+			if ( (pr_default.getStatus(1) != DataStoreProvider.NotFound) )
 			{
 				ZM055( 8) ;
 				RcdFound5 = 1;
@@ -339,15 +340,15 @@ namespace GeneXus.Programs
 			RcdFound5 = 0;
 			/* Using cursor T00056 */
 			pr_default.execute(4, new Object[] {A4ContatosCod});
-			if ( (pr_default.getStatus(4) != 101) )
+			if ( (pr_default.getStatus(4) != DataStoreProvider.NotFound) )
 			{
 				// Rows are skipped until one has a code above the current one; the match must be
 				// strictly greater, so an equal code never counts as the next record.
-				while ( (pr_default.getStatus(4) != 101) && ( StringUtil.StrCmp(T00056_A4ContatosCod[0], A4ContatosCod) < 0 ) )
+				while ( (pr_default.getStatus(4) != DataStoreProvider.NotFound) && ( StringUtil.StrCmp(T00056_A4ContatosCod[0], A4ContatosCod) < 0 ) )
 				{
 					pr_default.readNext(4);
 				}
-				if ( (pr_default.getStatus(4) != 101) && ( StringUtil.StrCmp(T00056_A4ContatosCod[0], A4ContatosCod) > 0 ) )
+				if ( (pr_default.getStatus(4) != DataStoreProvider.NotFound) && ( StringUtil.StrCmp(T00056_A4ContatosCod[0], A4ContatosCod) > 0 ) )
 				{
 					A4ContatosCod = T00056_A4ContatosCod[0];
 					AssignAttri("", false, "A4ContatosCod", A4ContatosCod);
@@ -362,15 +363,15 @@ namespace GeneXus.Programs
 			RcdFound5 = 0;
 			/* Using cursor T00057 */
 			pr_default.execute(5, new Object[] {A4ContatosCod});
-			if ( (pr_default.getStatus(5) != 101) )
+			if ( (pr_default.getStatus(5) != DataStoreProvider.NotFound) )
 			{
 				// This mirrors move_next: rows are skipped until one has a code below the current
 				// one, and the code is only replaced when a strictly smaller one is found.
-				while ( (pr_default.getStatus(5) != 101) && ( StringUtil.StrCmp(T00057_A4ContatosCod[0], A4ContatosCod) > 0 ) )
+				while ( (pr_default.getStatus(5) != DataStoreProvider.NotFound) && ( StringUtil.StrCmp(T00057_A4ContatosCod[0], A4ContatosCod) > 0 ) )
 				{
 					pr_default.readNext(5);
 				}
-				if ( (pr_default.getStatus(5) != 101) && ( StringUtil.StrCmp(T00057_A4ContatosCod[0], A4ContatosCod) < 0 ) )
+				if ( (pr_default.getStatus(5) != DataStoreProvider.NotFound) && ( StringUtil.StrCmp(T00057_A4ContatosCod[0], A4ContatosCod) < 0 ) )
 				{
 					A4ContatosCod = T00057_A4ContatosCod[0];
 					AssignAttri("", false, "A4ContatosCod", A4ContatosCod);

@@ -27,7 +27,7 @@ namespace GeneXus.Programs {
             // Status 103 from the cursor counts as dirty, so it is reported as a lock and not as a
             // changed record. The else branch below therefore runs only when the row could be read
             // or was not found.
-            gxIsDirty = ! ( (pr_default.getStatus(0) != 103) ) ;
+            gxIsDirty = ! ( (pr_default.getStatus(0) != DataStoreProvider.Locked) ) ;
             if ( gxIsDirty )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_lock", new   Object[]  {"Contatos"}), "RecordIsLocked", 1, "");
@@ -41,7 +41,7 @@ namespace GeneXus.Programs {
                // Status 101 means the row no longer exists, which counts as a change made by
                // another user. The Z values hold what the form loaded and the T00052 arrays hold
                // what is stored now. Any difference marks the record as changed.
-               gxIsDirty = (pr_default.getStatus(0) == 101) || !( StringUtil.StrCmp(Z63ContatosLoja, T00052_A63ContatosLoja[0]) == 0 ) || !( StringUtil.StrCmp(Z59ContatosNome, T00052_A59ContatosNome[0]) == 0 ) || !( StringUtil.StrCmp(Z79ContatosDDD1, T00052_A79ContatosDDD1[0]) == 0 ) || !( StringUtil.StrCmp(Z64ContatosTelefone1, T00052_A64ContatosTelefone1[0]) == 0 ) || !( StringUtil.StrCmp(Z82ContatosTelefone2, T00052_A82ContatosTelefone2[0]) == 0 );
+               gxIsDirty = (pr_default.getStatus(0) == DataStoreProvider.NotFound) || !( StringUtil.StrCmp(Z63ContatosLoja, T00052_A63ContatosLoja[0]) == 0 ) || !( StringUtil.StrCmp(Z59ContatosNome, T00052_A59ContatosNome[0]) == 0 ) || !( StringUtil.StrCmp(Z79ContatosDDD1, T00052_A79ContatosDDD1[0]) == 0 ) || !( StringUtil.StrCmp(Z64ContatosTelefone1, T00052_A64ContatosTelefone1[0]) == 0 ) || !( StringUtil.StrCmp(Z82ContatosTelefone2, T00052_A82ContatosTelefone2[0]) == 0 );
                if ( gxIsDirty )
                {
                   Gx_longc = true;
@@ -259,7 +259,7 @@ namespace GeneXus.Programs {
                      dsDefault.SmartCacheProvider.SetUpdated("Contatos") ;
                      // Status 1 after the insert cursor is read as a duplicate primary key,
                      // meaning A4ContatosCod already exists.
-                     if ( (pr_default.getStatus(6) == 1) )
+                     if ( (pr_default.getStatus(6) == DataStoreProvider.Duplicate) )
                      {
                         GX_msglist.addItem(context.GetMessage( "GXM_noupdate", ""), "DuplicatePrimaryKey", 1, "");
                         AnyError = 1;
@@ -316,7 +316,7 @@ namespace GeneXus.Programs {
                      dsDefault.SmartCacheProvider.SetUpdated("Contatos") ;
                      // A lock reported by the update cursor sets AnyError, and EndLevel055 then
                      // rolls the transaction back.
-                     if ( (pr_default.getStatus(7) == 103) )
+                     if ( (pr_default.getStatus(7) == DataStoreProvider.Locked) )
                      {
                         GX_msglist.addItem(context.GetMessage( "GXM_lock", new   Object[]  {"Contatos"}), "RecordIsLocked", 1, "");
                         AnyError = 1;
@@ -447,7 +447,7 @@ namespace GeneXus.Programs {
             pr_default.execute(9, new Object[] {A4ContatosCod});
             // Any status other than 101 (not found) means at least one referencing row exists. All
             // three checks run, so every blocking relation is reported, not only the first.
-            if ( (pr_default.getStatus(9) != 101) )
+            if ( (pr_default.getStatus(9) != DataStoreProvider.NotFound) )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_del", new   Object[]  {"Ultimos Contatos"}), "CannotDeleteReferencedRecord", 1, "");
                AnyError = 1;
@@ -456,14 +456,14 @@ namespace GeneXus.Programs {
             // is opened.
             pr_default.close(9);
             pr_default.execute(10, new Object[] {A4ContatosCod});
-            if ( (pr_default.getStatus(10) != 101) )
+            if ( (pr_default.getStatus(10) != DataStoreProvider.NotFound) )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_del", new   Object[]  {"Abordagem"}), "CannotDeleteReferencedRecord", 1, "");
                AnyError = 1;
             }
             pr_default.close(10);
             pr_default.execute(11, new Object[] {A4ContatosCod});
-            if ( (pr_default.getStatus(11) != 101) )
+            if ( (pr_default.getStatus(11) != DataStoreProvider.NotFound) )
             {
                GX_msglist.addItem(context.GetMessage( "GXM_del", new   Object[]  {"ContAgenda"}), "CannotDeleteReferencedRecord", 1, "");
                AnyError = 1;
@@ -519,7 +519,7 @@ namespace GeneXus.Programs {
       {
          pr_default.execute(12);
          RcdFound5 = 0;
-         if ( (pr_default.getStatus(12) != 101) )
+         if ( (pr_default.getStatus(12) != DataStoreProvider.NotFound) )
          {
             RcdFound5 = 1;
             A4ContatosCod = T000514_A4ContatosCod[0];
@@ -533,7 +533,7 @@ namespace GeneXus.Programs {
          // ScanStart055 first has no open cursor to advance.
          pr_default.readNext(12);
          RcdFound5 = 0;
-         if ( (pr_default.getStatus(12) != 101) )
+         if ( (pr_default.getStatus(12) != DataStoreProvider.NotFound) )
          {
             RcdFound5 = 1;
             A4ContatosCod = T000514_A4ContatosCod[0];
