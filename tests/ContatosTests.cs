@@ -36,8 +36,7 @@ public class ContatosTests : IDisposable
 
    Page Open( string address )
    {
-      HttpResponseMessage response = client.GetAsync( Site + address ).Result;
-      return Read( response );
+      return Read( client.GetAsync( Site + address ).Result );
    }
 
    Page Read( HttpResponseMessage response )
