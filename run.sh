@@ -19,8 +19,14 @@ if [ -n "$missing" ]; then
    DEBIAN_FRONTEND=noninteractive apt-get install -y -q $missing
 fi
 
-pg_lsclusters -h | while read -r version cluster _; do pg_ctlcluster "$version" "$cluster" start 2>/dev/null || true; done
-until pg_isready -q -h 127.0.0.1; do sleep 1; done
+# A server that was killed leaves its socket's lock file, which stops the next start once its pid is reused.
+pg_lsclusters -h | while read -r version cluster port status _; do
+   [ "$status" = down ] || continue
+   rm -f "/var/run/postgresql/.s.PGSQL.$port.lock"
+   pg_ctlcluster "$version" "$cluster" start
+done
+for _ in $(seq 60); do pg_isready -q -h 127.0.0.1 && break; sleep 1; done
+pg_isready -h 127.0.0.1
 
 # Stop a running copy before its database is dropped.
 pkill -f "fastcgi-mono-server4.*socket=tcp:127.0.0.1:$FCGI_PORT" || true
@@ -64,7 +70,7 @@ nginx -p "$run" -c "$run/nginx.conf"
 
 url="http://127.0.0.1:$PORT/contatos.aspx?INS,"
 for _ in $(seq 120); do
-   curl -sf -o /dev/null "$url" && break
+   curl -sf -m 10 -o /dev/null "$url" && break
    sleep 1
 done
 curl -sf -o /dev/null "$url"
